@@ -42,4 +42,33 @@ public class GameTests
         Play(TwelveJumps + " 15 10");
         Assert.Equal(Start, Play("r"));
     }
+
+    [Theory]
+    [InlineData("6 5")]
+    [InlineData("7 5")]
+    [InlineData("8 5")]
+    [InlineData("1 5")]
+    [InlineData("10 5")]
+    [InlineData("11 5")]
+    [InlineData("12 5 2 9")]
+    [InlineData("13 5")]
+    [InlineData("14 5")]
+    [InlineData("15 5")]
+    [InlineData("5")]
+    [InlineData("3 5 5 3")]
+    [InlineData("3 5 1 3 11 2 4")]
+    public void RefusedLastClickChangesNothing(string clicks)
+    {
+        Program.Begin();
+        int last = clicks.LastIndexOf(' ');
+        string before = last < 0 ? Start : Play(clicks.Substring(0, last));
+        Assert.Equal(before, Play(clicks.Substring(last + 1)));
+    }
+
+    [Fact]
+    public void JumpsOfGap7AndGap3()
+    {
+        Program.Begin();
+        Assert.Equal("ooooo\nooo.\nooo\no.\n.\n", Play("12 5 15 12"));
+    }
 }
