@@ -66,7 +66,7 @@ public class gamem : MonoBehaviour
     //被吃的人站的位置
     int xiao(){
         // Holes are numbered from 1, so the midpoint of a straight jump is the average of the two
-        // ends; the +1 rounds odd sums up, e.g. 1 and 6 give (1+6+1)/2 = 4.
+        // ends; the +1 rounds odd sums up, e.g. 1 and 10 give (1+10+1)/2 = 6.
         return (who + Towho + 1) / 2;
     }
     //吃法合法判定（各种条件）
@@ -91,7 +91,7 @@ public class gamem : MonoBehaviour
             flag = false;
         }else if(Mathf.Abs(who - Towho) == 7) {
             // A gap of 7 is a diagonal between rows two apart, valid only when the middle hole
-            // lies in this range, e.g. 4 to 11 over 7.
+            // lies in this range, e.g. 4 to 11 over 8.
             if(xiao() < 7 || xiao() > 11) flag = false;
         }else if(Mathf.Abs(who - Towho) == 8) {
             flag = false;
